@@ -366,7 +366,7 @@ namespace WindowsFormsApp1_infiniteCalculator
                     res = res.Substring(0, res.Length - dif_point) + "." + res.Substring(res.Length - dif_point);
                 else
                 {
-                    for (int i = 0; i < dif_point - res.Length; i++) res = "0" + res;
+                    for (int i = 0, n = dif_point - res.Length; i < n; i++) res = "0" + res;
                     res = "0." + res;
                 }
                 res_list.Add(res);
@@ -534,6 +534,7 @@ namespace WindowsFormsApp1_infiniteCalculator
                 }
 
                 x3 = x3.TrimStart('0');
+                if (x3 == "") x3 = "0";
                 y2 = y2.TrimStart('0');
 
                 int z = 0;
@@ -556,7 +557,7 @@ namespace WindowsFormsApp1_infiniteCalculator
 
                 }
 
-                if (x3.Replace("0", "") == "")
+                if (x3.Replace("0", "") == "" && i_new >= x2.Length)
                 {
                     break;
                 }
@@ -664,7 +665,7 @@ namespace WindowsFormsApp1_infiniteCalculator
         /// <param name="x"></param>
         /// <param name="power"></param>
         /// <returns></returns>
-        private string power_core(string x, long power)
+        public string power_core(string x, long power)
         {
             if (x.Replace(".", "").Replace("0", "") == "") return "0";
             if (power == 0) return "1";
@@ -923,12 +924,12 @@ namespace WindowsFormsApp1_infiniteCalculator
             if (x_greater_y(x, "1")) {//x在绝对值大于1时无意义，抹平（将值转为0.x）
                 int indexOfPoint = x.IndexOf(".");
                 if (indexOfPoint < 0) x = "1";
-                else x="0."+ x.Substring(indexOfPoint);
+                else x="0."+ x.Substring(indexOfPoint + 1);
             }
             else if (x_greater_y("-1", x)){
                 int indexOfPoint = x.IndexOf(".");
                 if (indexOfPoint < 0) x = "-1";
-                else x = "-0." + x.Substring(indexOfPoint);
+                else x = "-0." + x.Substring(indexOfPoint + 1);
             }
 
             //-------处理---------

@@ -149,7 +149,24 @@ namespace WindowsFormsApp1_infiniteCalculator
 
         private void Button1_power_Click(object sender, EventArgs e)
         {
-
+            if (textBox1_param1.Text == "" || textBox2_param2.Text == "")
+                return;
+            textBox1_progressValue.Text = "0";
+            Stopwatch stopWatch = new Stopwatch();
+            stopWatch.Start();
+            textBox1_param1.Text = calculation_Core.fixNumber(textBox1_param1.Text);
+            textBox2_param2.Text = calculation_Core.fixNumber(textBox2_param2.Text);
+            try
+            {
+                textBox3_result.Text = calculation_Core.power_core(textBox1_param1.Text, long.Parse(textBox2_param2.Text));
+                this.showResult(textBox3_result.Text);
+            }
+            catch (Exception ex)
+            {
+                textBox3_result.Text = ex.Message;
+            }
+            stopWatch.Stop();
+            textBox1_runTime.Text = stopWatch.ElapsedMilliseconds.ToString();
         }
 
         private void Button5_exp_e_Click(object sender, EventArgs e)

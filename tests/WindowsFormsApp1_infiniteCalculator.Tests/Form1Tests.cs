@@ -46,6 +46,36 @@ namespace WindowsFormsApp1_infiniteCalculator.Tests
         public void Subtract() => Assert.Equal("-7", Click("button1_subtract", "3", "10"));
 
         [Fact]
+        public void Multiply()
+        {
+            Assert.Equal("0.6456", Click("button1_multiply", "1", "0.6456"));
+            Assert.Equal("-0.05859375", Click("button1_multiply", "0.0625", "-0.9375"));
+        }
+
+        [Fact]
+        public void DivideToPrecisionAndByZero()
+        {
+            Find<NumericUpDown>("numericUpDown1_digitsCount_division").Value = 20;
+            Assert.Equal("7600660.2307692307692", Click("button1_divide", "98808583", "13"));
+            Assert.Equal("The divisor couldn't be 0.", Click("button1_divide", "5", "0"));
+        }
+
+        [Fact]
+        public void Power()
+        {
+            Assert.Equal("1024", Click("button1_power", "2", "10"));
+            Assert.Equal("3.375", Click("button1_power", "1.5", "3"));
+            Assert.Equal("0.25", Click("button1_power", "2", "-2"));
+            Assert.False(decimal.TryParse(Click("button1_power", "2", "0.5"), out _));
+        }
+
+        [Fact]
+        public void ExpA() => Assert.StartsWith("1.2247448713", Click("button4_exp_a", "1.5", "0.5"));
+
+        [Fact]
+        public void Ln() => Assert.StartsWith("-0.6931471805", Click("button3_ln", "0.5"));
+
+        [Fact]
         public void ExpShowsResultAndDeviation()
         {
             Assert.StartsWith("2.7182818284", Click("button5_exp_e", "1"));
@@ -60,7 +90,12 @@ namespace WindowsFormsApp1_infiniteCalculator.Tests
         }
 
         [Fact]
-        public void Arcsin() => Assert.StartsWith("0.5235987755", Click("button1_arcsin", "0.5"));
+        public void ArcsinFlattensOverOne()
+        {
+            string half = Click("button1_arcsin", "0.5");
+            Assert.StartsWith("0.5235987755", half);
+            Assert.Equal(half, Click("button1_arcsin", "2.5"));
+        }
 
         [Fact]
         public void SeriesStopsAfterNumberOfTerms()
