@@ -149,7 +149,7 @@ namespace WindowsFormsApp1_infiniteCalculator
 
             for (int i = yi.Length - 1; i >= 0; i--)
             {
-                int progress = (int)Math.Round((decimal)((yi.Length - i) * 100) / (decimal)yi.Length, 0);
+                int progress = (int)Math.Round((decimal)((yi.Length - i) * 100) / yi.Length, 0);
                 if (if_direct && progress != progress_act)
                 {
                     progress_act = progress;
@@ -272,7 +272,7 @@ namespace WindowsFormsApp1_infiniteCalculator
             int progress_old = 0;
             for (int i = residlaDigit + residlaInteger; i > residlaInteger; i--)
             {
-                int progress = (int)Math.Round((decimal)((residlaDigit + residlaInteger - i) * 100) / (decimal)(residlaDigit + residlaInteger), 0);
+                int progress = (int)Math.Round((decimal)((residlaDigit + residlaInteger - i) * 100) / (residlaDigit + residlaInteger), 0);
                 if (if_direct && progress != progress_old)
                 {
                     progress_old = progress;
@@ -291,7 +291,7 @@ namespace WindowsFormsApp1_infiniteCalculator
 
             for (int i = residlaInteger - 1; i >= 0; i--)
             {
-                int progress = (int)Math.Round((decimal)((residlaDigit + residlaInteger - i) * 100) / (decimal)(residlaDigit + residlaInteger), 0);
+                int progress = (int)Math.Round((decimal)((residlaDigit + residlaInteger - i) * 100) / (residlaDigit + residlaInteger), 0);
                 if (if_direct && progress != progress_old)
                 {
                     progress_old = progress;
@@ -340,7 +340,7 @@ namespace WindowsFormsApp1_infiniteCalculator
             //decimal
             for (int j = y.Length - 1; j > point_y_index; j--)
             {
-                int progress = (int)Math.Round((decimal)((y.Length - j) * 100) / (decimal)y.Length, 0);
+                int progress = (int)Math.Round((decimal)((y.Length - j) * 100) / y.Length, 0);
                 if (if_direct && progress != progress_old)
                 {
                     progress_old = progress;
@@ -375,7 +375,7 @@ namespace WindowsFormsApp1_infiniteCalculator
             //int
             for (int j = point_y_index - 1; j >= 0; j--)
             {
-                int progress = (int)Math.Round((decimal)((y.Length - j) * 100) / (decimal)y.Length, 0);
+                int progress = (int)Math.Round((decimal)((y.Length - j) * 100) / y.Length, 0);
                 if (if_direct && progress != progress_old)
                 {
                     progress_old = progress;
@@ -526,7 +526,7 @@ namespace WindowsFormsApp1_infiniteCalculator
             for (int i = 0; i < accuracy; i++)
             {
 
-                int progress = (int)Math.Round((decimal)(i * 100) / (decimal)accuracy, 0);
+                int progress = (int)Math.Round((decimal)(i * 100) / accuracy, 0);
                 if (if_direct && progress != progress_old)
                 {
                     progress_old = progress;
@@ -970,7 +970,7 @@ namespace WindowsFormsApp1_infiniteCalculator
                 }
 
             mu = multiply(multiply(mu, (2 * n - 1).ToString(), false), xr, true);
-            den = multiply(multiply(den, (2 * n).ToString().ToString(), false), (2 * n + 1).ToString().ToString(), false);
+            den = multiply(multiply(den, (2 * n).ToString(), false), (2 * n + 1).ToString(), false);
 
             deviation = deviation_trans(divide(mu, den, accuracy, false));//只计算余项第一位，在进行字符处理后返回
 
