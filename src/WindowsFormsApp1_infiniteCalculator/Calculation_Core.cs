@@ -194,7 +194,7 @@ namespace WindowsFormsApp1_infiniteCalculator
             int point_y_index = y.Length;
             int digit_x = 0;
             int digit_y = 0;
-            bool ifNegetive = false;
+            bool ifNegative = false;
 
             //找到 digit和小数点的位置
             if (x.Contains("."))
@@ -229,7 +229,7 @@ namespace WindowsFormsApp1_infiniteCalculator
                 {
                     if (y[i] != '.' && int.Parse(x[i].ToString()) < int.Parse(y[i].ToString()))//只要第n位x小，整体x就更小
                     {
-                        ifNegetive = true;
+                        ifNegative = true;
                         string t = x;
                         x = y;
                         y = t;
@@ -246,7 +246,7 @@ namespace WindowsFormsApp1_infiniteCalculator
             }
             else if (point_x_index < point_y_index)
             {
-                ifNegetive = true;
+                ifNegative = true;
                 string t = x;
                 x = y;
                 y = t;
@@ -266,13 +266,13 @@ namespace WindowsFormsApp1_infiniteCalculator
 
 
 
-            int residlaDigit = Math.Max(digit_x, digit_y);
-            int residlaInteger = Math.Max(point_x_index, point_y_index);
+            int residualDigit = Math.Max(digit_x, digit_y);
+            int residualInteger = Math.Max(point_x_index, point_y_index);
             int pickup = 0;
             int progress_old = 0;
-            for (int i = residlaDigit + residlaInteger; i > residlaInteger; i--)
+            for (int i = residualDigit + residualInteger; i > residualInteger; i--)
             {
-                int progress = (int)Math.Round((decimal)((residlaDigit + residlaInteger - i) * 100) / (residlaDigit + residlaInteger), 0);
+                int progress = (int)Math.Round((decimal)((residualDigit + residualInteger - i) * 100) / (residualDigit + residualInteger), 0);
                 if (if_direct && progress != progress_old)
                 {
                     progress_old = progress;
@@ -287,11 +287,11 @@ namespace WindowsFormsApp1_infiniteCalculator
             result = "." + result;
 
             //补0
-            if (residlaInteger < 1) result = "0" + result;
+            if (residualInteger < 1) result = "0" + result;
 
-            for (int i = residlaInteger - 1; i >= 0; i--)
+            for (int i = residualInteger - 1; i >= 0; i--)
             {
-                int progress = (int)Math.Round((decimal)((residlaDigit + residlaInteger - i) * 100) / (residlaDigit + residlaInteger), 0);
+                int progress = (int)Math.Round((decimal)((residualDigit + residualInteger - i) * 100) / (residualDigit + residualInteger), 0);
                 if (if_direct && progress != progress_old)
                 {
                     progress_old = progress;
@@ -309,7 +309,7 @@ namespace WindowsFormsApp1_infiniteCalculator
                 result = result.Substring(1);
             }
 
-            if (ifNegetive) result = "-" + result;
+            if (ifNegative) result = "-" + result;
 
             return result.TrimEnd('.');
         }
